@@ -19,9 +19,15 @@ public class RoomA42Manager : Room00Mgr {
     }
 
     public override void changeAction() {
-        roomBtn.gameObject.SetActive(false);
-        doorImg.gameObject.SetActive(false);
-        doorBtn.gameObject.SetActive(true);
+        if(mgr.itemDic["KEY"] == 2) {
+            roomBtn.gameObject.SetActive(true);
+            doorImg.gameObject.SetActive(true);
+            doorBtn.gameObject.SetActive(false);
+        } else {
+            roomBtn.gameObject.SetActive(false);
+            doorImg.gameObject.SetActive(false);
+            doorBtn.gameObject.SetActive(true);
+        }
 
         if(mgr.hintMode == 1) {
             hintBtn.gameObject.SetActive(true);

@@ -393,6 +393,8 @@ public class GameTests
 		Assert.Equal ("doorImg roomBtn", line ("shown"));
 		tap ("PushRoomBtn A4");
 		Assert.Equal ("doorImg roomBtn", line ("shown"));
+		tap ("PushRoomBtn A42");
+		Assert.Equal ("doorImg roomBtn", line ("shown"));
 	}
 
 	[Fact]
