@@ -143,11 +143,11 @@ public class RoomC5Manager : Room00Mgr
 				})
 			));
 
-			StartCoroutine(aaa());
+			StartCoroutine(leaveAnime());
 		}
 	}
 
-	IEnumerator aaa()
+	IEnumerator leaveAnime()
 	{
 		yield return new WaitForSeconds(2f);
 
