@@ -92,8 +92,7 @@ public class RoomC6111Manager : Room00Mgr
 
 			btnImgs [index].gameObject.SetActive (false);
 
-			int use = (int)valueArray [index];
-			value -= use;
+			value -= valueArray [index];
 			moneyText.text = value.ToString ();
 
 			if(value < 0){
